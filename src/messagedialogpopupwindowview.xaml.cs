@@ -91,7 +91,7 @@ namespace NortaRio.Core.Dialogs.Controls
 
         private void SetMessage(string message)
         {
-            MessagTextBlock.Text = message;
+            MessageTextBlock.Text = message;
         }
 
         private void SetIcon(PopupMessageStyle messageStyle)
