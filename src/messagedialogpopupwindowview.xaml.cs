@@ -49,11 +49,11 @@ namespace NortaRio.Core.Dialogs.Controls
 
         private static void HandleAllUpdatingPositionsPopup(object sender = null, EventArgs e = null)
         {
-            for (var a = 0; a < _messagesPopups.Count; a++)
+            for (var i = 0; i < _messagesPopups.Count; i++)
             {
                 // With Height 50 from the XAML, index 0 gets 50, index 1 gets 100 and index 2 gets
                 // 150.
-                _messagesPopups[a].MarginTop = _messagesPopups[a].Height * a + DefaultMarginTop;
+                _messagesPopups[i].MarginTop = _messagesPopups[i].Height * i + DefaultMarginTop;
             }
         }
 
@@ -137,7 +137,7 @@ namespace NortaRio.Core.Dialogs.Controls
             // Fades MainBorder from 1 to 0.05 over LifetimePopup seconds; the window closes when
             // the animation completes, not when opacity reaches zero.
             var animation = new DoubleAnimation(1, 0.05, TimeSpan.FromSeconds(LifetimePopup));
-            animation.Completed += (a, b) => { DestroyPopup(); };
+            animation.Completed += (sender, e) => { DestroyPopup(); };
             MainBorder.BeginAnimation(OpacityProperty, animation);
         }
 
